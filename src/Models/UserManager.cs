@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Linq.Expressions;
+
+namespace TP2.Models
+{
+    public class UserManager: IUserManager
+    {
+        public List<PersonalInfo> getUsers()
+        {
+            using (Database1Entities2 db = new Database1Entities2())
+            {
+
+                return db.PersonalInfoes.ToList();
+            }
+        }
+
+
+
+
+        public PersonalInfo findUser(int id)
+        {
+
+            using (Database1Entities2 db = new Database1Entities2())
+            {
+                PersonalInfo p = db.PersonalInfoes.Find(id);
+                return p;
+            }
+        }
+
+        public void EditUser(PersonalInfo p)
+        {
+            using (Database1Entities2 d = new Database1Entities2())
+            {
+                TP2.Models.PersonalInfo info = d.PersonalInfoes
+                   .Where(m => m.fName.Equals(p.fName))
+                    .First<PersonalInfo>();
+                info.lName = p.lName;
+                info.Password = p.Password;
+                info.Phone = p.Phone;
+                info.Address = p.Address;
+                info.Country = p.Country;
+                info.Email = p.Email;
+                d.SaveChanges();
+
+            }
+
+
+
+
+        }
+
+        public void deleteUser(int id)
+        {
+            using (Database1Entities2 db = new Database1Entities2())
+            {
+                PersonalInfo p = db.PersonalInfoes.Find(id);
+                db.PersonalInfoes.Remove(p);
+
+                db.SaveChanges();
+            }
+        }
+
+
+
+    }
+}
