@@ -40,5 +40,10 @@ namespace TP2.Controllers
             return RedirectToAction("Index", "Home");
         }
 
+        public ActionResult Error()
+        {
+            return View();
+        }
+
     }
 }

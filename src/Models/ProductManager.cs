@@ -120,10 +120,10 @@ namespace TP2.Models
             {
                 if (searchBy == "Brand")
                 {
-                    return db.Products.Where(x => x.Brand == search || search == null).ToList();
+                    return db.Products.Where(x => x.Brand == search || String.IsNullOrEmpty(search)).ToList();
                 }
                 else if (searchBy == "Name") {
-                    return db.Products.Where(x => x.Name.StartsWith(search)|| search == null).ToList();
+                    return db.Products.Where(x => x.Name.StartsWith(search)|| String.IsNullOrEmpty(search)).ToList();
                 }
             }
             return null;

@@ -1,0 +1,1 @@
+<%@ Application Inherits="TP2.MvcApplication" Language="C#" %>
