@@ -17,5 +17,5 @@ if [ "$1" != test ]; then
     wait $server
     exit
 fi
-curl -s -o /dev/null --retry 60 --retry-delay 1 --retry-all-errors --max-time 300 http://127.0.0.1:8080/
+curl -s --retry 60 --retry-delay 1 --retry-all-errors --max-time 300 http://127.0.0.1:8080/ > /dev/null
 dotnet test tests
