@@ -7,16 +7,16 @@ public class AccountTests
     {
         var name = Site.Unique("user");
         Assert.Equal("/", await Site.SignUp(name, name + "@example.org", "secret"));
-        Assert.Equal("/", await Site.Redirect("/Account/validatelogin", "UserName", name, "Password", "secret"));
+        Assert.Equal("/", await Site.Visitor("/Account/validatelogin", "UserName", name, "Password", "secret"));
     }
 
     [Fact]
-    public async Task AdminLogsInToWellComeAndWrongPasswordGoesToError()
+    public async Task AdminLogsInToWellComeAndASecondAdminIsRefused()
     {
-        var password = Site.Unique("pw");
-        await Site.SignUp("Admin", Site.Unique("admin") + "@example.org", password);
-        Assert.Equal("/Admin/WellCome", await Site.Redirect("/Account/validatelogin", "UserName", "Admin", "Password", password));
-        Assert.Equal("/Home/Error", await Site.Redirect("/Account/validatelogin", "UserName", "Admin", "Password", password + "x"));
+        await Site.Get("/Admin/Users");
+        Assert.Equal("/Home/Error", await Site.SignUp("Admin", "other@example.org", "other"));
+        Assert.Equal("/Admin/WellCome", await Site.Visitor("/Account/validatelogin", "UserName", "Admin", "Password", Site.AdminPassword));
+        Assert.Equal("/Home/Error", await Site.Visitor("/Account/validatelogin", "UserName", "Admin", "Password", "other"));
     }
 
     [Fact]

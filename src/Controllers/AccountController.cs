@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Security;
 using TP2.Models;
 
 
@@ -51,10 +52,12 @@ namespace TP2.Controllers
             int flag=manager.validateLogin(l);
             if (flag==1)
             {
+               FormsAuthentication.SetAuthCookie(l.UserName, false);
                return RedirectToAction("WellCome","Admin");
             }
             else if (flag==0)
             {
+                FormsAuthentication.SetAuthCookie(l.UserName, false);
                 return RedirectToAction("Index","Home");
             }
             else if (flag==-1)
@@ -82,7 +85,10 @@ namespace TP2.Controllers
         [HttpPost]
         public ActionResult Save(PersonalInfo p)
         {
-            manager.save(p);
+            if (!manager.save(p))
+            {
+                return RedirectToAction("Error", "Home");
+            }
             return RedirectToAction("Index", "Home", new { st = "" });
         }
 

@@ -35,20 +35,24 @@ namespace TP2.Controllers
         {
             return View();
         }
+        [AuthorizeAdmin]
         public ActionResult Users()
         {
             return View(Iuser.getUsers());
         }
+        [AuthorizeAdmin]
         public ActionResult DeleteUser(int id)
         {
             Iuser.deleteUser(id); 
             return RedirectToAction("Users");
         }
+        [AuthorizeAdmin]
         public ActionResult EditUser(int id)
         {
            PersonalInfo p= Iuser.findUser(id);
             return View(p);
         }
+        [AuthorizeAdmin]
         [HttpPost]
         public ActionResult EditUser2(PersonalInfo p)
         {

@@ -26,12 +26,14 @@ namespace TP2.Controllers
         {
             return View();
         }
+        [AuthorizeAdmin]
         public ActionResult EditProduct(int id)
         {
             Product p = manager.findProduct(id);
             return View(p);
         }
 
+        [AuthorizeAdmin]
         public ActionResult EditProduct1(Product x)
         {
             manager.editProduct(x);
@@ -39,6 +41,7 @@ namespace TP2.Controllers
             return RedirectToAction("Products");
 
         }
+        [AuthorizeAdmin]
         public ActionResult DeleteProduct(int id)
         {
 
@@ -53,11 +56,13 @@ namespace TP2.Controllers
 
             return View(manager.getProducts());
         }
+        [AuthorizeAdmin]
         public ActionResult AddProducts()
         {
             return View();
 
         }
+        [AuthorizeAdmin]
         public ActionResult AddProduct1(Product p)
         {
             manager.addProduct(p);

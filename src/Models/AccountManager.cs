@@ -9,12 +9,17 @@ namespace TP2.Models
     public class AccountManager : IAccountManager
     {
        
-        public void save(PersonalInfo p)
+        public bool save(PersonalInfo p)
         {
             using (Database1Entities2 d = new Database1Entities2())
             {
+                if (p.fName == "Admin" && d.PersonalInfoes.Any(x => x.fName.Equals("Admin")))
+                {
+                    return false;
+                }
                 d.PersonalInfoes.Add(p);
                 d.SaveChanges();
+                return true;
             }
 
         }

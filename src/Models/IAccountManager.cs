@@ -6,7 +6,7 @@ namespace TP2.Models
     public interface IAccountManager
     {
 
-        void save(PersonalInfo p);
+        bool save(PersonalInfo p);
         int validateLogin(Login l);
         bool checkUserName(string userName);
 

@@ -38,6 +38,10 @@ namespace TP2.Models
             using (Database1Entities2 db = new Database1Entities2())
             {
                 Product p = db.Products.Find(id);
+                if (p == null)
+                {
+                    return false;
+                }
                 db.Products.Remove(p);
                 
                 db.SaveChanges();
@@ -51,6 +55,10 @@ namespace TP2.Models
             using(Database1Entities2 db=new Database1Entities2())
             {
                 Product p = db.Products.Find(x.Id);
+                if (p == null)
+                {
+                    return false;
+                }
                 p.Name = x.Name;
                   p.Price= x.Price;
                   p.Description = x.Description;
@@ -88,6 +96,10 @@ namespace TP2.Models
             using (Database1Entities2 db = new Database1Entities2())
             {
                 Product l = db.Products.Find(id);
+                if (l == null)
+                {
+                    return;
+                }
                 CartItem c = new CartItem();
                 c.Name = l.Name;
                 c.Price = l.Price;

@@ -35,8 +35,12 @@ namespace TP2.Models
             using (Database1Entities2 d = new Database1Entities2())
             {
                 TP2.Models.PersonalInfo info = d.PersonalInfoes
-                   .Where(m => m.fName.Equals(p.fName))
-                    .First<PersonalInfo>();
+                   .Where(m => m.Id == p.Id)
+                    .FirstOrDefault<PersonalInfo>();
+                if (info == null)
+                {
+                    return;
+                }
                 info.lName = p.lName;
                 info.Password = p.Password;
                 info.Phone = p.Phone;
@@ -57,6 +61,10 @@ namespace TP2.Models
             using (Database1Entities2 db = new Database1Entities2())
             {
                 PersonalInfo p = db.PersonalInfoes.Find(id);
+                if (p == null)
+                {
+                    return;
+                }
                 db.PersonalInfoes.Remove(p);
 
                 db.SaveChanges();
