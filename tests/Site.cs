@@ -21,10 +21,12 @@ static class Site
     static readonly Lazy<Task> login = new(async () =>
     {
         await SignUp("Admin", "admin@example.org", AdminPassword);
-        await client.PostAsync("/Account/validatelogin", new FormUrlEncodedContent(new Dictionary<string, string> { ["UserName"] = "Admin", ["Password"] = AdminPassword }));
+        await client.PostAsync("/Account/validatelogin", Form(["UserName", "Admin", "Password", AdminPassword]));
     });
 
     public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
+
+    static FormUrlEncodedContent Form(string[] form) => new(form.Chunk(2).Select(pair => KeyValuePair.Create(pair[0], pair[1])));
 
     // Sends a GET, or a POST of the given name and value pairs.
     static async Task<HttpResponseMessage> Send(HttpClient by, string path, string[] form)
@@ -33,8 +35,7 @@ static class Site
         {
             await login.Value;
         }
-        return await (form.Length == 0 ? by.GetAsync(path)
-            : by.PostAsync(path, new FormUrlEncodedContent(form.Chunk(2).Select(pair => KeyValuePair.Create(pair[0], pair[1])))));
+        return await (form.Length == 0 ? by.GetAsync(path) : by.PostAsync(path, Form(form)));
     }
 
     public static async Task<string> Get(string path, params string[] form)
