@@ -11,9 +11,9 @@ namespace TP2.Controllers
     {
 //Account Manager
         private IAccountManager manager ;
-        public AccountController(IAccountManager obj)
+        public AccountController(IAccountManager accountManager)
         {
-            manager = obj;
+            manager = accountManager;
             
         }
 

@@ -8,10 +8,10 @@ namespace TP2.Controllers
     public class AdminController : Controller
     {
 //user manager
-        private IUserManager Iuser;
-        public AdminController(IUserManager obj)
+        private IUserManager manager;
+        public AdminController(IUserManager userManager)
         {
-            Iuser = obj;
+            manager = userManager;
         }
 
 
@@ -38,25 +38,25 @@ namespace TP2.Controllers
         [AuthorizeAdmin]
         public ActionResult Users()
         {
-            return View(Iuser.getUsers());
+            return View(manager.getUsers());
         }
         [AuthorizeAdmin]
         public ActionResult DeleteUser(int id)
         {
-            Iuser.deleteUser(id); 
+            manager.deleteUser(id); 
             return RedirectToAction("Users");
         }
         [AuthorizeAdmin]
         public ActionResult EditUser(int id)
         {
-           PersonalInfo p= Iuser.findUser(id);
+           PersonalInfo p= manager.findUser(id);
             return View(p);
         }
         [AuthorizeAdmin]
         [HttpPost]
         public ActionResult EditUser2(PersonalInfo p)
         {
-            Iuser.EditUser(p);
+            manager.EditUser(p);
             return RedirectToAction("Users");
 
         }

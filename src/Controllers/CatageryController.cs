@@ -10,9 +10,9 @@ namespace TP2.Controllers
     {
 //Product Mnager
         private IProductManager manager;
-        public CatageryController(IProductManager obj)
+        public CatageryController(IProductManager productManager)
         {
-            manager = obj;
+            manager = productManager;
         }
         public ActionResult Products1()
         {
