@@ -12,6 +12,6 @@ namespace TP2.Models
         List<CartItem> getCart();
         void addToCart(int id);
         void deletCartItem();
-        List<Product> searchProduct(string searchBy, string seach);
+        List<Product> searchProduct(string searchBy, string search);
     }
   }

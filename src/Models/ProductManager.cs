@@ -95,15 +95,15 @@ namespace TP2.Models
         {
             using (Database1Entities2 db = new Database1Entities2())
             {
-                Product l = db.Products.Find(id);
-                if (l == null)
+                Product p = db.Products.Find(id);
+                if (p == null)
                 {
                     return;
                 }
                 CartItem c = new CartItem();
-                c.Name = l.Name;
-                c.Price = l.Price;
-                c.Path = l.Brand;
+                c.Name = p.Name;
+                c.Price = p.Price;
+                c.Path = p.Brand;
            
                 db.CartItems.Add(c);
                 db.SaveChanges();
