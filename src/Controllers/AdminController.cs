@@ -49,8 +49,7 @@ namespace TP2.Controllers
         [AuthorizeAdmin]
         public ActionResult EditUser(int id)
         {
-           PersonalInfo p= manager.findUser(id);
-            return View(p);
+            return View(manager.findUser(id));
         }
         [AuthorizeAdmin]
         [HttpPost]

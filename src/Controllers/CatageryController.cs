@@ -29,8 +29,7 @@ namespace TP2.Controllers
         [AuthorizeAdmin]
         public ActionResult EditProduct(int id)
         {
-            Product p = manager.findProduct(id);
-            return View(p);
+            return View(manager.findProduct(id));
         }
 
         [AuthorizeAdmin]

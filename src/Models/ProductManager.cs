@@ -27,8 +27,7 @@ namespace TP2.Models
 
             using (Database1Entities2 db = new Database1Entities2())
             {
-               Product  p = db.Products.Find(id);
-                return p;
+                return db.Products.Find(id);
             }
         }
 
@@ -117,7 +116,7 @@ namespace TP2.Models
         {
             using (Database1Entities2 db = new Database1Entities2())
             {
-                foreach (var data in db.CartItems.Select(x => x))
+                foreach (var data in db.CartItems)
                 {
                     db.CartItems.Remove(data);
                     

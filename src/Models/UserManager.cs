@@ -25,8 +25,7 @@ namespace TP2.Models
 
             using (Database1Entities2 db = new Database1Entities2())
             {
-                PersonalInfo p = db.PersonalInfoes.Find(id);
-                return p;
+                return db.PersonalInfoes.Find(id);
             }
         }
 
@@ -34,9 +33,9 @@ namespace TP2.Models
         {
             using (Database1Entities2 d = new Database1Entities2())
             {
-                TP2.Models.PersonalInfo info = d.PersonalInfoes
+                PersonalInfo info = d.PersonalInfoes
                    .Where(m => m.Id == p.Id)
-                    .FirstOrDefault<PersonalInfo>();
+                    .FirstOrDefault();
                 if (info == null)
                 {
                     return;
